@@ -1,0 +1,46 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+
+public partial class join : System.Web.UI.Page
+{
+    public string content;
+    public string title;
+    public string classname;
+    public string id;
+    public string url;
+    public string dj;
+    public string addtime;
+    public string img1;
+    Lucky sqldata = new Lucky();
+    JScript js = new JScript();
+
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        id = sqldata.Zero(Request["id"]);
+        if (!IsPostBack)
+        {
+            if (id == "0")
+            {
+                id = sqldata.GetValue("select classid from [class] where id=9 order by ordernumber desc,classid desc");
+            }
+            classname = sqldata.GetValue("select classname from [class] where classid=" + id);
+            DataSet RS = sqldata.GetDs("select * from [class] where id=9 order by ordernumber desc,classid desc", "temp");
+            R1.DataSource = RS;
+            R1.DataBind();
+            DataRow RS1 = sqldata.GetDataRow("select * from [wenzhang] where id2="+id);
+            if (RS1 != null)
+            {
+                title = RS1["title"].ToString();
+                content = RS1["content"].ToString();
+                this.Page.Title = title;
+            }
+        }
+
+    }
+}

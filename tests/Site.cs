@@ -33,16 +33,16 @@ public class Site : IDisposable
         process = Process.Start(start);
         client.BaseAddress = new Uri("http://127.0.0.1:" + port);
         client.Timeout = TimeSpan.FromSeconds(120);
-        for (int i = 0; ; i++)
+        for (int i = 0; i < 120; i++)
         {
             try
             {
-                if (client.GetAsync("/about.aspx").Result.StatusCode == HttpStatusCode.OK)
+                if (client.GetAsync("/about.aspx").Result.IsSuccessStatusCode)
                 {
                     break;
                 }
             }
-            catch (AggregateException) when (i < 120)
+            catch (AggregateException)
             {
             }
             Thread.Sleep(1000);

@@ -7,7 +7,7 @@ make -s build
 mkdir -p run
 rm -f run/fastcgi.sock
 sed "s/@PORT@/$PORT/" nginx.conf > run/nginx.conf
-MONO_IOMAP=all fastcgi-mono-server4 --applications=/:src --socket=unix --filename=run/fastcgi.sock --root="$PWD" &
+fastcgi-mono-server4 --applications=/:src --socket=unix --filename=run/fastcgi.sock --root="$PWD" &
 fastcgi=$!
 nginx -p "$PWD/" -c run/nginx.conf &
 web=$!

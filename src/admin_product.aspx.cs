@@ -104,7 +104,9 @@ public partial class product : System.Web.UI.Page
             pageurl = "product.aspx?kw=" + HttpUtility.UrlEncode(keyword) + "&";
             sql = "select * from wenzhang where id1=2 and title like '%"+keyword+"%'";
              id = "2";
+             this.Page.Title = this.Page.Title.Substring(classname.Length);
              classname = "搜索“" + HttpUtility.HtmlEncode(keyword) + "”结果";
+             this.Page.Title = classname + this.Page.Title;
         }
         DataTable Table1 = m_Pager.ExecutePager(pageIndex, pageSize,  condition, sql, "", "ordernumber desc,wenzhangid desc", out pageCount, out recordCount, "wenzhangid");
         RepeaterN.DataSource = Table1;

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="admin_about.aspx.cs" Inherits="about" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeFile="about.aspx.cs" Inherits="about" %>
 <!DOCTYPE html>
 <html>
 <head runat="server">

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="admin_case9.aspx.cs" Inherits="case9" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeFile="case.aspx.cs" Inherits="case9" %>
 <!DOCTYPE html>
 <html>
 <head runat="server">

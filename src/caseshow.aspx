@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="admin_caseshow.aspx.cs" Inherits="caseshow" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeFile="caseshow.aspx.cs" Inherits="caseshow" %>
 <!DOCTYPE html>
 <html>
 <head runat="server">

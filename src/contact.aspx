@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="admin_contact.aspx.cs" Inherits="contact" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeFile="contact.aspx.cs" Inherits="contact" %>
 <!DOCTYPE html>
 <html>
 <head runat="server">

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="admin_join.aspx.cs" Inherits="join" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeFile="join.aspx.cs" Inherits="join" %>
 <!DOCTYPE html>
 <html>
 <head runat="server">

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="admin_newsshow.aspx.cs" Inherits="newsshow" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeFile="newsshow.aspx.cs" Inherits="newsshow" %>
 <!DOCTYPE html>
 <html>
 <head runat="server">

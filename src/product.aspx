@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="admin_product.aspx.cs" Inherits="product" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeFile="product.aspx.cs" Inherits="product" %>
 <!DOCTYPE html>
 <html>
 <head runat="server">

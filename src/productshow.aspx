@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="admin_productshow.aspx.cs" Inherits="productshow" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeFile="productshow.aspx.cs" Inherits="productshow" %>
 <!DOCTYPE html>
 <html>
 <head runat="server">

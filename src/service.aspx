@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="admin_service.aspx.cs" Inherits="service" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeFile="service.aspx.cs" Inherits="service" %>
 <!DOCTYPE html>
 <html>
 <head runat="server">

@@ -30,8 +30,7 @@ public partial class _Default : System.Web.UI.Page
                 this.Page.Header.Controls.Add(meta1);
                 this.Page.Header.Controls.Add(meta2);
             }
-            DataSet RS = new DataSet();
-            RS = sqldata.GetDs("select  * from [youqing] where lb='首页banner' order by ordernumber desc,youqingid desc", "temp");
+            DataSet RS = sqldata.GetDs("select  * from [youqing] where lb='首页banner' order by ordernumber desc,youqingid desc", "temp");
             Rflash.DataSource = RS;
             Rflash.DataBind();
             Rflash1.DataSource = RS;
